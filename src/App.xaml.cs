@@ -24,6 +24,7 @@ namespace BrowserWindowHelper
             {
                 int processNumericId;
                 IntPtr ptr;
+                float dpi;
 
                 using (var listener = new Microsoft.VisualBasic.Logging.FileLogTraceListener("BririRiaPresenterBrowserWindowHelper")
                 {
@@ -47,13 +48,16 @@ namespace BrowserWindowHelper
                 processNumericId = Convert.ToInt32(e.Args[1], BrowserWindowHelper.Properties.Resources.Culture);
                 ptr = new IntPtr(processNumericId);
 
+                // DPIAwareness gives 0 for a DPI it couldn't get, which ends in the error message.
                 switch (e.Args[0])
                 {
                     case "PerMonitorDpiForWindow":
-                        Console.WriteLine(DPIAwareness.PerMonitorDpiForWindow(ptr));
+                        dpi = DPIAwareness.PerMonitorDpiForWindow(ptr);
+                        Console.WriteLine(dpi != 0.0f ? dpi : throw new InvalidOperationException());
                         break;
                     case "PerMonitorDpi":
-                        Console.WriteLine(DPIAwareness.PerMonitorDpi(ptr));
+                        dpi = DPIAwareness.PerMonitorDpi(ptr);
+                        Console.WriteLine(dpi != 0.0f ? dpi : throw new InvalidOperationException());
                         break;
                     // An unknown mode prints nothing and still reaches the exit with code 0.
                     default:

@@ -6,8 +6,8 @@ namespace BrowserWindowHelper
     public static class DPIAwareness
     {
         /// <summary>
-        /// Failures are logged and returned as 0 rather than thrown, so the caller prints 0 instead
-        /// of its error message.
+        /// Failures are logged and returned as 0 rather than thrown; the caller prints its error
+        /// message for 0.
         /// </summary>
         public static float PerMonitorDpiForWindow(IntPtr hwnd)
         {
@@ -47,8 +47,8 @@ namespace BrowserWindowHelper
                     string.Format("GetDpiForMonitor ({0}): dpiX = {1}, dpiY = {2}",
                                   result, dpiX.ToString(Properties.Resources.Culture), dpiY.ToString(Properties.Resources.Culture)));
                 // Only the horizontal value is returned; effective DPI is the same on both axes,
-                // e.g. 144 at 150% scaling.
-                return (float)dpiX;
+                // e.g. 144 at 150% scaling. A failed call gives 0.
+                return result == IntPtr.Zero ? (float)dpiX : 0.0f;
             }
             catch (Exception error)
             {
