@@ -22,8 +22,7 @@ namespace BrowserWindowHelper
 
             try
             {
-                int processNumericId;
-                IntPtr ptr;
+                IntPtr handle;
                 float dpi;
 
                 using (var listener = new Microsoft.VisualBasic.Logging.FileLogTraceListener("BririRiaPresenterBrowserWindowHelper")
@@ -45,18 +44,17 @@ namespace BrowserWindowHelper
 
                 // Non-numeric text or a value outside the 32-bit range throws here and ends in the
                 // error message.
-                processNumericId = Convert.ToInt32(e.Args[1], BrowserWindowHelper.Properties.Resources.Culture);
-                ptr = new IntPtr(processNumericId);
+                handle = new IntPtr(Convert.ToInt32(e.Args[1], BrowserWindowHelper.Properties.Resources.Culture));
 
                 // DPIAwareness gives 0 for a DPI it couldn't get, which ends in the error message.
                 switch (e.Args[0])
                 {
                     case "PerMonitorDpiForWindow":
-                        dpi = DPIAwareness.PerMonitorDpiForWindow(ptr);
+                        dpi = DPIAwareness.PerMonitorDpiForWindow(handle);
                         Console.WriteLine(dpi != 0.0f ? dpi : throw new InvalidOperationException());
                         break;
                     case "PerMonitorDpi":
-                        dpi = DPIAwareness.PerMonitorDpi(ptr);
+                        dpi = DPIAwareness.PerMonitorDpi(handle);
                         Console.WriteLine(dpi != 0.0f ? dpi : throw new InvalidOperationException());
                         break;
                     // An unknown mode prints nothing and still reaches the exit with code 0.
