@@ -48,7 +48,7 @@ namespace BrowserWindowHelper
                                   result, dpiX.ToString(Properties.Resources.Culture), dpiY.ToString(Properties.Resources.Culture)));
                 // Only the horizontal value is returned; effective DPI is the same on both axes,
                 // e.g. 144 at 150% scaling. A failed call gives 0.
-                return result == IntPtr.Zero ? (float)dpiX : 0.0f;
+                return result == IntPtr.Zero ? dpiX : 0.0f;
             }
             catch (Exception error)
             {
